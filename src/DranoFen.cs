@@ -139,8 +139,8 @@ namespace DranoFen
 			caras.Add(new Cara("imagen15", global::DranoFen.Properties.Resources.cara15));
 			caras.Add(new Cara("imagen16", global::DranoFen.Properties.Resources.cara16));
 			caras.Add(new Cara("imagen17", global::DranoFen.Properties.Resources.cara17));
-			caras.Add(new Cara("imagen18", global::DranoFen.Properties.Resources.cara19));
-			caras.Add(new Cara("imagen19", global::DranoFen.Properties.Resources.cara18));
+			caras.Add(new Cara("imagen18", global::DranoFen.Properties.Resources.cara18));
+			caras.Add(new Cara("imagen19", global::DranoFen.Properties.Resources.cara19));
 			caras.Add(new Cara("imagen20", global::DranoFen.Properties.Resources.cara20));
 			caras.Add(new Cara("imagen21", global::DranoFen.Properties.Resources.cara21));
 			caras.Add(new Cara("imagen22", global::DranoFen.Properties.Resources.cara22));

@@ -41,4 +41,14 @@ namespace DranoFen
 			}
 		}
 	}
+
+	/// <summary>
+	/// A big face, shown in imagen_seleccion beside the board.
+	/// </summary>
+	internal class CaraGrande : Cara
+	{
+		public CaraGrande(string nombre, Image img) : base(nombre, img)
+		{
+		}
+	}
 }
