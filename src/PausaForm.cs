@@ -4,8 +4,9 @@ using System.Windows.Forms;
 namespace DranoFen
 {
 	/// <summary>
-	/// The sign shown while the game is paused. Its one button resumes through padre.pausar(),
-	/// and being focused it answers Space too, so Space resumes as it paused.
+	/// The sign shown while the game is paused. Its one button resumes through padre.pausar(), and
+	/// so does Space, on the key going down as it paused. The button takes no focus: under Mono a
+	/// focused button clicks on a Space going up, and the Space that paused comes up here.
 	/// </summary>
 	public class PausaForm : System.Windows.Forms.Form
 	{
@@ -42,6 +43,13 @@ namespace DranoFen
 			padre.pausar();
 		}
 
+		private void PausaForm_KeyPress(object sender, KeyPressEventArgs e)
+		{
+			if (e.KeyChar == ' ') {
+				padre.pausar();
+			}
+		}
+
 		private void InitializeComponent()
 		{
 			this.mensaje = new System.Windows.Forms.Label();
@@ -55,10 +63,10 @@ namespace DranoFen
 			this.continuar.Location = new System.Drawing.Point(50, 40);
 			this.continuar.Name = "continuar";
 			this.continuar.Size = new System.Drawing.Size(100, 26);
+			this.continuar.TabStop = false;
 			this.continuar.Text = "Continuar";
 			this.continuar.Click += new System.EventHandler(this.continuar_Click);
 			this.ClientSize = new System.Drawing.Size(200, 78);
-			this.ControlBox = false;
 			this.Controls.Add(this.mensaje);
 			this.Controls.Add(this.continuar);
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
@@ -66,6 +74,7 @@ namespace DranoFen
 			this.ShowInTaskbar = false;
 			this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
 			this.Text = "Pausa";
+			this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.PausaForm_KeyPress);
 			this.ResumeLayout(false);
 		}
 	}
