@@ -250,6 +250,14 @@ namespace DranoFen.Tests
 			Assert.IsTrue(Application.OpenForms.OfType<AyudaForm>().Single().Visible);
 		}
 
+		[Test]
+		public void salirCierraElPrograma()
+		{
+			abrir();
+			item("salirToolStripMenuItem").PerformClick();
+			Assert.AreEqual(0, Application.OpenForms.Count);
+		}
+
 		private void abrir()
 		{
 			juego = new DranoFen();
