@@ -144,19 +144,14 @@ namespace DranoFen.Tests
 		{
 			abrir();
 			List<TarjetaMemotest[]> p = pares();
-			clic(p[0][0]);
-			clic(p[0][1]);
-			resolver();
+			jugar(p.Take(1));
 			clic(p[1][0]);
 			clic(p[2][0]);
 			item("nuevoJuegoToolStripMenuItem").PerformClick();
 			Assert.AreEqual("0", texto("cantPares"));
 			Assert.AreEqual("0", texto("intentos"));
 			Assert.IsTrue(tarjetas().All(t => !arriba(t)));
-			p = pares();
-			clic(p[0][0]);
-			clic(p[0][1]);
-			resolver();
+			jugar(pares().Take(1));
 			Assert.AreEqual("1", texto("cantPares"));
 		}
 
@@ -211,9 +206,7 @@ namespace DranoFen.Tests
 		{
 			abrir();
 			List<TarjetaMemotest[]> p = pares();
-			clic(p[0][0]);
-			clic(p[0][1]);
-			resolver();
+			jugar(p.Take(1));
 			item("avansadoToolStripMenuItem").PerformClick();
 			boton(juego.OwnedForms.OfType<CambioNivel>().Single(), "Aceptar").PerformClick();
 			Assert.AreEqual("3", leer("Level"));
