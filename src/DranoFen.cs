@@ -85,7 +85,6 @@ namespace DranoFen
 			InitializeComponent();
 			
 			TarjetaMemotest tarjetaT;
-		   	Random r;
 
 			// A culture whose name starts with "pt" gets the Portuguese images, and every other
 			// culture gets the Spanish ones.
@@ -119,7 +118,6 @@ namespace DranoFen
 			tarjetas = new ArrayList();
 			cantTarjetas = 16;
 			cantTarjetasFila = 4;
-			r = new Random();
 
 			caras = new ArrayList();
 			caras.Add(new Cara("imagen1", global::DranoFen.Properties.Resources.cara1));
