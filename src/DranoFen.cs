@@ -567,9 +567,9 @@ namespace DranoFen
 						// The cast to string relies on "Max" always being written as a string. Any
 						// failure returns 0, and in that case any positive score replaces the
 						// stored best.
-						long level = long.Parse((string)key.GetValue("Max"));
+						long puntaje = long.Parse((string)key.GetValue("Max"));
 						key.Close();
-						return level;
+						return puntaje;
 					}
 				}
 			   
