@@ -469,8 +469,7 @@ namespace DranoFen
 
 				pensando = false;
 				
-				TarjetaMemotest tarjeta = ((TarjetaMemotest)tarjetas[0]);
-				tarjeta.Habilitado = true;
+				((TarjetaMemotest)tarjetas[0]).Habilitado = true;
 			}
 		}
 
@@ -478,16 +477,14 @@ namespace DranoFen
 		private void desordenar(ArrayList arreglo) {
 			Object temp = null;
 			int otroIndice = 0;
-			int indice = 0;
 			Random r = new Random();
 		   
 			for(int i = 0; i < arreglo.Count; i++) {
 				// The upper bound is exclusive, so any index in the list can be swapped in. An
 				// empty list does nothing.
 				otroIndice = r.Next(0, arreglo.Count);
-				indice = i;
-				temp = arreglo[indice];
-				arreglo[indice] = arreglo[otroIndice];
+				temp = arreglo[i];
+				arreglo[i] = arreglo[otroIndice];
 				arreglo[otroIndice] = temp;
 			}
 		}
