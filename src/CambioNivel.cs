@@ -49,14 +49,14 @@ namespace DranoFen
 
 		private void aceptar_Click(object sender, EventArgs e)
 		{
-			switch (nivel) {
-				case 1:
+			switch ((Nivel)nivel) {
+				case Nivel.Principiante:
 					padre.setNivel1();
 					break;
-				case 2:
+				case Nivel.Intermedio:
 					padre.setNivel2();
 					break;
-				case 3:
+				case Nivel.Avanzado:
 					padre.setNivel3();
 					break;
 			}
